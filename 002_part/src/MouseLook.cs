@@ -37,7 +37,7 @@ public class MouseLook : MonoBehaviour {
 	private int NibbleMsg;
 	private int LevelCatch = 19;
 	private int RodUpNeed;
-	private int[] CatchMatch = new int[6];
+	private int[] CatchMatch = new int[7];
 	private float PauseAfterRodUp;
 	
 	
