@@ -50,10 +50,11 @@ namespace UnityEngine {
 			}
 			foreach (GameObject obj in objects) {
 				GUIText text = obj.guiText;
-				if (text != null && text.shown != (text.enabled ? text.text : null)) {
-					text.shown = text.enabled ? text.text : null;
-					if (!string.IsNullOrEmpty(text.shown)) {
-						Console.WriteLine(obj.name + ": " + text.shown);
+				string shown = text != null && text.enabled ? text.text : null;
+				if (text != null && text.shown != shown) {
+					text.shown = shown;
+					if (!string.IsNullOrEmpty(shown)) {
+						Console.WriteLine(obj.name + ": " + shown);
 					}
 				}
 			}
@@ -63,11 +64,10 @@ namespace UnityEngine {
 			}
 		}
 
-		internal static void Call(Component component, string methodName) {
+		/// <summary>Calls the component's method of that name, where it has one, and hands back its result.</summary>
+		internal static object Call(Component component, string methodName) {
 			MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-			if (method != null) {
-				method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
-			}
+			return method == null ? null : method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
 
 		private static void Load(string scene) {

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine {
 	public class Object {
@@ -93,7 +92,7 @@ namespace UnityEngine {
 
 		/// <summary>Runs the named method up to its first yield, and on after Update each frame.</summary>
 		public void StartCoroutine(string methodName) {
-			IEnumerator routine = (IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			IEnumerator routine = (IEnumerator)Engine.Call(this, methodName);
 			if (routine.MoveNext()) {
 				Engine.coroutines.Add(routine);
 			}
