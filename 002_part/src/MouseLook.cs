@@ -412,8 +412,8 @@ public class MouseLook : MonoBehaviour {
 			//Если подсечка была успешной - немного ускоряем
 			if(CatchTime1>(Time.time-NibbleTime)*(1+0.3/Global.GameType) && CatchTime0*1.5<(Time.time-NibbleTime)*(1+0.3/Global.GameType)) CatchTime1=(Time.time-NibbleTime)*(1+0.3/Global.GameType);
 			if(Global.GameType==5) CatchTime0=CatchTime0+0.05*CatchTime0;
-			//Если для подсечки было достаточно силы - понижаем нужную силу
-			if(Input.GetAxis("Mouse Y")<MouseYNeed*(1+1/Global.GameType)) MouseYNeed=Input.GetAxis("Mouse Y")*(1+1/Global.GameType);
+			//Если для подсечки было достаточно силы - повышаем нужную силу
+			if(Input.GetAxis("Mouse Y")<MouseYNeed*(1+1.0/Global.GameType)) MouseYNeed=Input.GetAxis("Mouse Y")*(1+1.0/Global.GameType);
 			
 			//Подсказываем
 			if(Global.NeedHelp==1)
