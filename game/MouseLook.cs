@@ -33,7 +33,7 @@ public class MouseLook : MonoBehaviour {
 	private int hook=1; //1-кукуруза, 2-мормышка, 3-мотыль, 5-рыбка
 	private Quaternion rotation;
 	private bool CatchAndG;
-	private int bb;
+	private int nibbleType;
 	private int NibbleMsg;
 	private int LevelCatch = 19;
 	private int RodUpNeed;
@@ -53,18 +53,18 @@ public class MouseLook : MonoBehaviour {
 	public double CatchGotNeed;
 	
 	//Строки
-	private string cth="Молодец! Ты поймал эту рыбу!";
+	private string caughtText="Молодец! Ты поймал эту рыбу!";
 	private string empHook="Похоже, рыба съела наживку? Смотай катушку.";
 	private string Nibble="Вроде, клюет... Не пора ли подсечь??";
-	private string cth2="Ты её зацепил!!! Быстрее, сматывай катушку!";
-	private string cth3="Наживка на месте. Можешь разматать катушку.";
-	private string cth4="Рыба съела наживку. Насади новую.";
-	private string cth5="Наживка насажена. Можешь разматать катушку.";
-	private string cth6="Нажми на крючок еще раз, чтобы поменять наживку.";
+	private string hookedText="Ты её зацепил!!! Быстрее, сматывай катушку!";
+	private string baitInPlaceText="Наживка на месте. Можешь разматать катушку.";
+	private string baitEatenText="Рыба съела наживку. Насади новую.";
+	private string baitedText="Наживка насажена. Можешь разматать катушку.";
+	private string changeBaitText="Нажми на крючок еще раз, чтобы поменять наживку.";
 	private string nextlevel="Поздравляю! Ты достиг уровня ";
-	private string cth7="Эээх....Не смог подсечь!";
-	private string cth8="Сорвалась... Надо было быстрее сматывать катушку..";
-	private string cth77="Некоторой рыбе нужно время, чтобы заглотить наживку";
+	private string missedText="Эээх....Не смог подсечь!";
+	private string gotAwayText="Сорвалась... Надо было быстрее сматывать катушку..";
+	private string swallowTimeText="Некоторой рыбе нужно время, чтобы заглотить наживку";
 	
 
 	void Start ()
@@ -166,7 +166,7 @@ public class MouseLook : MonoBehaviour {
 						if(Global.NeedHelp==1 && Catch==0 && Global.GameType==0)
 						{
 							GameObject.Find("Caught").guiText.enabled=true;
-							GameObject.Find("Caught").guiText.text=cth3;
+							GameObject.Find("Caught").guiText.text=baitInPlaceText;
 							CloseMessage=Time.time;
 						}
 					}
@@ -176,7 +176,7 @@ public class MouseLook : MonoBehaviour {
 						if(Global.NeedHelp==1)
 						{
 							GameObject.Find("Caught").guiText.enabled=true;
-							GameObject.Find("Caught").guiText.text=cth4;
+							GameObject.Find("Caught").guiText.text=baitEatenText;
 							CloseMessage=Time.time;
 						}
 					}
@@ -213,13 +213,13 @@ public class MouseLook : MonoBehaviour {
 							{
 								//Объяснам про смешанную рыбалку после первой рыбы
 								GameObject.Find("Caught").guiText.enabled=true;
-								GameObject.Find("Caught").guiText.text=cth6;
+								GameObject.Find("Caught").guiText.text=changeBaitText;
 								CloseMessage=Time.time;
 							}
 							else if(Global.NeedHelp==1 && Catch<5)
 							{
 								GameObject.Find("Caught").guiText.enabled=true;
-								GameObject.Find("Caught").guiText.text=cth5;
+								GameObject.Find("Caught").guiText.text=baitedText;
 								CloseMessage=Time.time;
 							}
 							EmptyHook=false;
@@ -276,7 +276,7 @@ public class MouseLook : MonoBehaviour {
 	void Update ()
 	{
 	    	    
-		ShowwOptions();
+		ShowDebugInfo();
 		
 		
 		//Скрываем сообщения 
@@ -355,7 +355,7 @@ public class MouseLook : MonoBehaviour {
 		  if(Global.NeedHelp==1)
 		  {
 				GameObject.Find("Caught").guiText.enabled=true;
-				GameObject.Find("Caught").guiText.text=cth4;
+				GameObject.Find("Caught").guiText.text=baitEatenText;
 				CloseMessage=Time.time;
 		  }
 		}
@@ -369,27 +369,27 @@ public class MouseLook : MonoBehaviour {
 	void isNibble() {
 	    
 		// A new bite needs both T seconds since the last one and enough rod lifting. Random.Range
-		// with int arguments excludes the upper bound, so level 1 yields bb 1..3.
+		// with int arguments excludes the upper bound, so level 1 yields nibbleType 1..3.
 		if((Time.time>NibbleTime+T && RodUp>RodUpNeed))
 		{ //Проверяем, прошло ли достаточно времени с последнего клёва и подняли ли мы для этого удочку
 			
 			NibbleTime=Time.time;
 			RodUp=0;
 			InitNibbleCond();
-			if(Global.GameType==1) bb=Random.Range(1,4);
-			if(Global.GameType==2) bb=Random.Range(2,6);
-			if(Global.GameType==3) bb=Random.Range(2,7);
-			if(Global.GameType==4) bb=Random.Range(2,8);
-			if(Global.GameType==5) bb=Random.Range(3,8);
+			if(Global.GameType==1) nibbleType=Random.Range(1,4);
+			if(Global.GameType==2) nibbleType=Random.Range(2,6);
+			if(Global.GameType==3) nibbleType=Random.Range(2,7);
+			if(Global.GameType==4) nibbleType=Random.Range(2,8);
+			if(Global.GameType==5) nibbleType=Random.Range(3,8);
 			//Выбираем случайный тип поклёвки
-			if(bb==1) GameObject.Find("Kivok").animation.Play("bobber_strong");
-			if(bb==2) GameObject.Find("Kivok").animation.Play("bobber2ticks");
-			if(bb==3) GameObject.Find("Kivok").animation.Play("bobber_slow");
-		    if(bb==4) GameObject.Find("Kivok").animation.Play("bobber_up");
+			if(nibbleType==1) GameObject.Find("Kivok").animation.Play("bobber_strong");
+			if(nibbleType==2) GameObject.Find("Kivok").animation.Play("bobber2ticks");
+			if(nibbleType==3) GameObject.Find("Kivok").animation.Play("bobber_slow");
+		    if(nibbleType==4) GameObject.Find("Kivok").animation.Play("bobber_up");
 		   
-			if(bb==5) GameObject.Find("Kivok").animation.Play("bobber3ticks");
-			if(bb==6) GameObject.Find("Kivok").animation.Play("bobber_slow2");
-			if(bb==7) GameObject.Find("Kivok").animation.Play("bobber_slow3");
+			if(nibbleType==5) GameObject.Find("Kivok").animation.Play("bobber3ticks");
+			if(nibbleType==6) GameObject.Find("Kivok").animation.Play("bobber_slow2");
+			if(nibbleType==7) GameObject.Find("Kivok").animation.Play("bobber_slow3");
 			
 		   //Если мало поймано - время от времени подсказываем
 		   if(Global.NeedHelp==1 && Time.time>40 && Global.GameType!=5 && Catch<3 && Random.Range(0,10) >8)
@@ -419,7 +419,7 @@ public class MouseLook : MonoBehaviour {
 			if(Global.NeedHelp==1)
 			{
 				GameObject.Find("Caught").guiText.enabled=true;
-				GameObject.Find("Caught").guiText.text=cth2;
+				GameObject.Find("Caught").guiText.text=hookedText;
 				CloseMessage=Time.time;
 			}
 			
@@ -435,13 +435,13 @@ public class MouseLook : MonoBehaviour {
 				if(Global.GameType==4 || Global.GameType==5)
 				{
 					GameObject.Find("Caught").guiText.enabled=true;
-					GameObject.Find("Caught").guiText.text=cth77; 
+					GameObject.Find("Caught").guiText.text=swallowTimeText; 
 					CloseMessage=Time.time;
 				}
 				else
 				{
 					GameObject.Find("Caught").guiText.enabled=true;
-					GameObject.Find("Caught").guiText.text=cth7;
+					GameObject.Find("Caught").guiText.text=missedText;
 					CloseMessage=Time.time;
 				}
 			}
@@ -530,7 +530,7 @@ public class MouseLook : MonoBehaviour {
 			  if(Global.NeedHelp==1)
 				{
 					GameObject.Find("Caught").guiText.enabled=true;
-					GameObject.Find("Caught").guiText.text=cth8;
+					GameObject.Find("Caught").guiText.text=gotAwayText;
 					CloseMessage=Time.time;
 				}
 			}
@@ -639,7 +639,7 @@ public class MouseLook : MonoBehaviour {
 	  //Подсказываем
 	  if(Global.NeedHelp==1)
 	    {
-			GameObject.Find("Caught").guiText.text=cth;
+			GameObject.Find("Caught").guiText.text=caughtText;
 			CloseMessage=Time.time;
 		}
 		// Update moves the empty hook into view once the catch animation finishes.
@@ -846,7 +846,7 @@ public class MouseLook : MonoBehaviour {
         }
 	}
 	
-	void ShowwOptions() {
+	void ShowDebugInfo() {
 	// Both debug texts are disabled every frame, so the text set below is never visible.
 	GameObject.Find("info").guiText.enabled=false;
 	GameObject.Find("info2").guiText.enabled=false;
@@ -857,17 +857,17 @@ public class MouseLook : MonoBehaviour {
 	
 	void Changelanguage() {
 	//Английские строки
-	cth="Well Done! You caught this fish! ";
+	caughtText="Well Done! You caught this fish! ";
 	empHook="Looks like the fish ate the bait? Wind in the reel. ";
 	Nibble="Seems like its biting ... isn’t it time to strike? ";
-	cth2="You got it hooked! Hurry up, wind in the reel! ";
-	cth3="The bait is hooked. You can cast out the reel. ";
-	cth4="Fish ate the bait. Put more bait on the hook.";
-	cth5="The hook is baited. You can cast out the reel.";
-	cth6="If you want to place a different bait - click on the hook again.";
+	hookedText="You got it hooked! Hurry up, wind in the reel! ";
+	baitInPlaceText="The bait is hooked. You can cast out the reel. ";
+	baitEatenText="Fish ate the bait. Put more bait on the hook.";
+	baitedText="The hook is baited. You can cast out the reel.";
+	changeBaitText="If you want to place a different bait - click on the hook again.";
 	nextlevel="Congrats! You have reached level ";
-	cth7="Bummer ...You missed it! ";
-	cth8="It got away ... you should have winded the reel faster ... ";
-	cth77="It takes time for some fish to swallow the bait.";
+	missedText="Bummer ...You missed it! ";
+	gotAwayText="It got away ... you should have winded the reel faster ... ";
+	swallowTimeText="It takes time for some fish to swallow the bait.";
 	}
 }

@@ -70,27 +70,27 @@ public class PlayInterface : MonoBehaviour {
 			if (Random.Range(0,1000)>998) {
 				snow_steps.Play();
 			}
-			int blabla = Random.Range(0,1000);
+			int roll = Random.Range(0,1000);
 			// Values 998 and 999 each give a 1-in-1000 chance per frame.
-			if (blabla > 997) {
-				if (blabla == 998) {
+			if (roll > 997) {
+				if (roll == 998) {
 					dolphine.Play();
 				}
-				if (blabla == 999) {
+				if (roll == 999) {
 					kit.Play();
 				}
 			}
-			blabla = Random.Range(0,5000);
+			roll = Random.Range(0,5000);
 			// 4999 matches no branch, so each of the three sounds has a 1-in-5000 chance per
 			// frame.
-			if (blabla > 4995) {
-				if (blabla == 4996) {
+			if (roll > 4995) {
+				if (roll == 4996) {
 					owl.Play();
 				}
-				if (blabla == 4997) {
+				if (roll == 4997) {
 					wolves.Play();
 				}
-				if (blabla == 4998) {
+				if (roll == 4998) {
 					crickets.Play();
 				}
 			}
