@@ -199,7 +199,7 @@ public class MouseLook : MonoBehaviour {
 		
 		//---Выбор наживки---В смешанном режиме! ---
 		if(Global.isPlaying)
-		  if(GUI.Button(new Rect(GameObject.Find("ico_hook").guiTexture.transform.position.x*Screen.width,Screen.height*0f,GameObject.Find("ico_rod").guiTexture.pixelInset.width,GameObject.Find("ico_rod").guiTexture.pixelInset.height),""))
+		  if(GUI.Button(new Rect(GameObject.Find("ico_hook").guiTexture.transform.position.x*Screen.width,0,GameObject.Find("ico_rod").guiTexture.pixelInset.width,GameObject.Find("ico_rod").guiTexture.pixelInset.height),""))
 			if(!isRodShow)
 				if(!isAnimPlaying())
 				{       
@@ -241,7 +241,7 @@ public class MouseLook : MonoBehaviour {
 				}
 		
 		//Поставить на паузу
-		if(GUI.Button(new Rect(0,Screen.height*0f,GameObject.Find("pause").guiTexture.pixelInset.width,GameObject.Find("pause").guiTexture.pixelInset.height),""))
+		if(GUI.Button(new Rect(0,0,GameObject.Find("pause").guiTexture.pixelInset.width,GameObject.Find("pause").guiTexture.pixelInset.height),""))
 		{
 		  // Both checks read isPlaying before the toggle below, so exactly one of OnPause and
 		  // OnResume runs.
@@ -252,7 +252,7 @@ public class MouseLook : MonoBehaviour {
 		}
 		
 		//Подсказки
-		if(GUI.Button(new Rect(Screen.width*GameObject.Find("ico_help").guiTexture.transform.position.x,Screen.height*0f,GameObject.Find("ico_help").guiTexture.pixelInset.width,GameObject.Find("pause").guiTexture.pixelInset.height),""))
+		if(GUI.Button(new Rect(Screen.width*GameObject.Find("ico_help").guiTexture.transform.position.x,0,GameObject.Find("ico_help").guiTexture.pixelInset.width,GameObject.Find("pause").guiTexture.pixelInset.height),""))
 		{
 			GameObject.Find("Caught").guiText.enabled=false;
 			OnPause();

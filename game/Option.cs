@@ -108,7 +108,7 @@ public class Option : MonoBehaviour {
 	private void AlignIco(string IcoName){
 		// Options layout is based on 1000 pixels wide, not the 800 used in game.
 		int defaultS =1000;
-		float x,y,w,h,x1,y1;
+		float w,h;
 		double scale = (double) Screen.width / defaultS;
 		w=GameObject.Find(IcoName).guiTexture.pixelInset.width;
 		h=GameObject.Find(IcoName).guiTexture.pixelInset.height;

@@ -49,7 +49,7 @@ public class PlayInterface : MonoBehaviour {
 		// Places the Catch text a quarter of the count icon's width in and 0.7 of its height up,
 		// in viewport units.
 		x1=GameObject.Find("count").guiTexture.pixelInset.width/Screen.width;
-		x1=GameObject.Find("count").guiTexture.transform.position.x+1*x1/4;
+		x1=GameObject.Find("count").guiTexture.transform.position.x+x1/4;
 		y1=GameObject.Find("count").guiTexture.pixelInset.height/Screen.height;
 		y1=(float)(GameObject.Find("count").guiTexture.transform.position.y+y1*0.7);
 		GameObject.Find("Catch").guiText.transform.position = new Vector3(x1,y1,GameObject.Find("Catch").guiText.transform.position.z);

@@ -102,7 +102,7 @@ public class level : MonoBehaviour {
 	
 	private void AlignIco(string IcoName){
 		int defaultS =1000;
-		float x,y,w,h,x1,y1;
+		float w,h;
 		double scale = (double) Screen.width / defaultS;
 		w=GameObject.Find(IcoName).guiTexture.pixelInset.width;
 		h=GameObject.Find(IcoName).guiTexture.pixelInset.height;
